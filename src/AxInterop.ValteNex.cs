@@ -2,6 +2,146 @@ namespace AxValteNex {
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     
+    public class AxAMCCtrl : System.Windows.Forms.AxHost {
+        
+        private AxAMCCtrlEventMulticaster eventMulticaster;
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        
+        public AxAMCCtrl() : 
+                base("c05a5f2f-1cd2-4f54-942b-5beb03e6051e") {
+        }
+        
+        public event _IAMCCtrlEvents_OnLiveInfoEventHandler OnLiveInfo;
+        
+        public event _IAMCCtrlEvents_OnDownloadInfoEventHandler OnDownloadInfo;
+        
+        public event _IAMCCtrlEvents_OnPlaybackInfoEventHandler OnPlaybackInfo;
+        
+        public new event _IAMCCtrlEvents_OnMouseMoveEventHandler OnMouseMove;
+        
+        public event _IAMCCtrlEvents_OnLButtonDownEventHandler OnLButtonDown;
+        
+        public event _IAMCCtrlEvents_OnLButtonDblClkEventHandler OnLButtonDblClk;
+        
+        public event _IAMCCtrlEvents_OnLButtonUpEventHandler OnLButtonUp;
+        
+        public event _IAMCCtrlEvents_OnOcxReadyEventHandler OnOcxReady;
+        
+        public event _IAMCCtrlEvents_OnEventInfoEventHandler OnEventInfo;
+        
+        public event _IAMCCtrlEvents_OnDevEventInfoEventHandler OnDevEventInfo;
+        
+        public event _IAMCCtrlEvents_OnRButtonDownEventHandler OnRButtonDown;
+        
+        public event _IAMCCtrlEvents_OnRButtonDblClkEventHandler OnRButtonDblClk;
+        
+        public event _IAMCCtrlEvents_OnRButtonUpEventHandler OnRButtonUp;
+        
+        public new event _IAMCCtrlEvents_OnMouseHoverEventHandler OnMouseHover;
+        
+        protected override void CreateSink() {
+            try {
+                this.eventMulticaster = new AxAMCCtrlEventMulticaster(this);
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(ValteNex._IAMCCtrlEvents));
+            }
+            catch (System.Exception ) {
+            }
+        }
+        
+        protected override void DetachSink() {
+            try {
+                this.cookie.Disconnect();
+            }
+            catch (System.Exception ) {
+            }
+        }
+        
+        internal void RaiseOnOnLiveInfo(object sender, _IAMCCtrlEvents_OnLiveInfoEvent e) {
+            if ((this.OnLiveInfo != null)) {
+                this.OnLiveInfo(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnDownloadInfo(object sender, _IAMCCtrlEvents_OnDownloadInfoEvent e) {
+            if ((this.OnDownloadInfo != null)) {
+                this.OnDownloadInfo(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnPlaybackInfo(object sender, _IAMCCtrlEvents_OnPlaybackInfoEvent e) {
+            if ((this.OnPlaybackInfo != null)) {
+                this.OnPlaybackInfo(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnMouseMove(object sender, _IAMCCtrlEvents_OnMouseMoveEvent e) {
+            if ((this.OnMouseMove != null)) {
+                this.OnMouseMove(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnLButtonDown(object sender, _IAMCCtrlEvents_OnLButtonDownEvent e) {
+            if ((this.OnLButtonDown != null)) {
+                this.OnLButtonDown(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnLButtonDblClk(object sender, _IAMCCtrlEvents_OnLButtonDblClkEvent e) {
+            if ((this.OnLButtonDblClk != null)) {
+                this.OnLButtonDblClk(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnLButtonUp(object sender, _IAMCCtrlEvents_OnLButtonUpEvent e) {
+            if ((this.OnLButtonUp != null)) {
+                this.OnLButtonUp(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnOcxReady(object sender, _IAMCCtrlEvents_OnOcxReadyEvent e) {
+            if ((this.OnOcxReady != null)) {
+                this.OnOcxReady(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnEventInfo(object sender, _IAMCCtrlEvents_OnEventInfoEvent e) {
+            if ((this.OnEventInfo != null)) {
+                this.OnEventInfo(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnDevEventInfo(object sender, _IAMCCtrlEvents_OnDevEventInfoEvent e) {
+            if ((this.OnDevEventInfo != null)) {
+                this.OnDevEventInfo(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnRButtonDown(object sender, _IAMCCtrlEvents_OnRButtonDownEvent e) {
+            if ((this.OnRButtonDown != null)) {
+                this.OnRButtonDown(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnRButtonDblClk(object sender, _IAMCCtrlEvents_OnRButtonDblClkEvent e) {
+            if ((this.OnRButtonDblClk != null)) {
+                this.OnRButtonDblClk(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnRButtonUp(object sender, _IAMCCtrlEvents_OnRButtonUpEvent e) {
+            if ((this.OnRButtonUp != null)) {
+                this.OnRButtonUp(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnMouseHover(object sender, _IAMCCtrlEvents_OnMouseHoverEvent e) {
+            if ((this.OnMouseHover != null)) {
+                this.OnMouseHover(sender, e);
+            }
+        }
+    }
+    
     /// <summary>
     /// Event data for live-view information. uid and info are public fields copied straight from
     /// the COM call, and info may be null if the control sends none.
